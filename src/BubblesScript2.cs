@@ -1,0 +1,43 @@
+using UnityEngine;
+
+/// <summary>
+/// Raises the bubble one unit per frame on frames 8 to 24 of each cycle.
+/// </summary>
+public class BubblesScript2 : MonoBehaviour
+{
+    public PauseGame Pausar;
+    public int speed;
+    int countTime;
+    void Start()
+    {
+        Pausar = GameObject.Find("BotonPausa").GetComponent<PauseGame>();
+        countTime = 0;
+    }
+
+    void Update()
+    {
+        
+
+        if (!Pausar.Pausa)
+        {
+            countTime++;
+            if(countTime > 7 && countTime < 25)
+            {
+                Vector3 posicionburbuja = transform.position;
+                // This moves a full world unit each frame.
+                posicionburbuja.y++;
+                transform.position =  posicionburbuja;
+            }
+            else if (countTime > 25)
+            {
+                Vector3 newvector = transform.position;
+                float tomami = newvector.y;
+                tomami = tomami - countTime;
+                // The lowered position is computed but never written back to the transform.
+                newvector.y = tomami;
+                countTime = 0;
+            }
+        }
+
+    }
+}
