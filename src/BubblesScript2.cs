@@ -33,8 +33,8 @@ public class BubblesScript2 : MonoBehaviour
                 Vector3 newvector = transform.position;
                 float tomami = newvector.y;
                 tomami = tomami - countTime;
-                // The lowered position is computed but never written back to the transform.
                 newvector.y = tomami;
+                transform.position = newvector;
                 countTime = 0;
             }
         }

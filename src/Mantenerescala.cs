@@ -14,8 +14,6 @@ public class Mantenerescala : MonoBehaviour
 
     void Update()
     {
-        // The position is also set to the scale vector.
-        transform.position = Escala;
         transform.localScale = Escala;
     }
 }

@@ -12,10 +12,10 @@ public class MetdCreditos : MonoBehaviour
 
     }
     /// <summary>
-    /// Loads "MenuEscena", a different name from the "Menu" scene loaded elsewhere.
+    /// Goes back to the "Menu" scene.
     /// </summary>
     public void AbrirRegresar()
     {
-        SceneManager.LoadScene("MenuEscena");
+        SceneManager.LoadScene("Menu");
     }
 }

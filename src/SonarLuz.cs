@@ -22,9 +22,8 @@ public class SonarLuz : MonoBehaviour
     void Start()
     {
         Pausar = GameObject.Find("BotonPausa").GetComponent<PauseGame>();
-        // The sub is looked up and its values copied only when Submarino is already assigned;
-        // otherwise posionahora stays at its default.
-        if (Submarino != null)
+        // The sub is looked up and its values copied when Submarino is not assigned.
+        if (Submarino == null)
         {
             Submarino = GameObject.Find("Submarino").GetComponent<SubMovement>();
             MoverseAdelante = Submarino.MoverseAdelante;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Restarts the sweep every frame once more than 30 frames have passed.
+/// Starts a new sweep once more than 30 frames have passed since the last one.
 /// </summary>
 public class luzin : MonoBehaviour
 {
@@ -21,12 +21,10 @@ public class luzin : MonoBehaviour
     void Update()
 
     {
-        // Never reset, so after frame 30 the sweep restarts every frame.
         contatime ++;
 
 
-        // Each restart goes back to z 1.36, so the sonar only steps between 1.36 and -0.64 instead
-        // of reaching -35.
+        // Each sweep starts at z 1.36 and steps down to -35.
         if (Paraatras.z > -35f && disparo)
         {
             Paraatras.z -= 2f;
@@ -41,6 +39,7 @@ public class luzin : MonoBehaviour
         if (contatime>30)
         {
             disparo = true;
+            contatime = 0;
             Paraatras = transform.position;
             Paraatras.z = 1.36f;
 
