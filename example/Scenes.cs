@@ -153,12 +153,12 @@ public static class Scenes
         subSonar.Sonar = Make("SonarBarrido");
         subSonar.Pausar = pausa;
         subSonar.maskaUI = 1 << 8;
-        subSonar.Radarsound = radar;
+        subSonar.Radarsound = Sound("RadarBarrido");
         var subSonar2 = sub.gameObject.AddComponent<SubSonar2>();
         subSonar2.Sonar = Make("SonarBarrido2");
         subSonar2.Pausar = pausa;
         subSonar2.maskaUI = 1 << 8;
-        subSonar2.Radarsound = radar;
+        subSonar2.Radarsound = subSonar.Radarsound;
         var faro = Make("Faro", 0, 4).AddComponent<luzin>();
         faro.Sonar = faro.gameObject;
         faro.Pausar = pausa;
@@ -198,11 +198,12 @@ public static class Scenes
         contador2.TiempoInf = 4;
         contador2.TiempoSup = 8;
         contador2.Pausar = pausa;
-        Box(Make("ParedArriba", 150, 5.5f), 326, 1).AddComponent<ParedAltBounce>();
-        Box(Make("ParedAbajo", 150, -5.5f), 326, 1).AddComponent<ParedAltBounce>();
+        Box(Make("ParedArriba", 108, 5.5f), 326, 1).AddComponent<ParedAltBounce>();
+        Box(Make("ParedAbajo", 108, -5.5f), 326, 1).AddComponent<ParedAltBounce>();
 
-        // The kill boundary wraps each background layer two widths on; the seabed border recycles the seabed.
-        var muerteTodo = Box(Make("MuerteTodo", -16, 0), 1, 20).AddComponent<MuerteTodo>();
+        // Out of sight behind the sub, the kill boundary wraps each background layer two widths on, and
+        // the seabed border, just before it, recycles the seabed's pieces.
+        var muerteTodo = Box(Make("MuerteTodo", -58.5f, 0), 1, 20).AddComponent<MuerteTodo>();
         var fondos = Make("Backgrounds").AddComponent<Backgrounds>();
         fondos.Moveback = new Vector3(-1, 0);
         fondos.velocidad1 = 1;
@@ -218,32 +219,32 @@ public static class Scenes
             tipo.Background3 = layer == 3;
             return fondo;
         }
-        fondos.Background1a = Fondo("Fondo1a", 32, 1, 1);
-        fondos.Background1b = Fondo("Fondo1b", 32, 33, 1);
-        fondos.Background2a = Fondo("Fondo2a", 24, -3, 2);
-        fondos.Background2b = Fondo("Fondo2b", 24, 21, 2);
-        fondos.Background3a = Fondo("Fondo3a", 40, 5, 3);
-        fondos.Background3b = Fondo("Fondo3b", 40, 45, 3);
-        muerteTodo.Nuevaposx1 = -15.5f + 2.5f * 32;
-        muerteTodo.Nuevaposx2 = -15.5f + 2.5f * 24;
-        muerteTodo.Nuevaposx3 = -15.5f + 2.5f * 40;
+        fondos.Background1a = Fondo("Fondo1a", 40, -37, 1);
+        fondos.Background1b = Fondo("Fondo1b", 40, 3, 1);
+        fondos.Background2a = Fondo("Fondo2a", 44, -35, 2);
+        fondos.Background2b = Fondo("Fondo2b", 44, 9, 2);
+        fondos.Background3a = Fondo("Fondo3a", 48, -33, 3);
+        fondos.Background3b = Fondo("Fondo3b", 48, 15, 3);
+        muerteTodo.Nuevaposx1 = -58 + 2.5f * 40;
+        muerteTodo.Nuevaposx2 = -58 + 2.5f * 44;
+        muerteTodo.Nuevaposx3 = -58 + 2.5f * 48;
 
         var suelos = Make("Suelos").AddComponent<Suelos>();
         suelos.Moveback = new Vector3(-1, 0);
         suelos.velocidad1 = 2;
         suelos.Pausar = pausa;
-        var suelo1 = Box(Make("Suelo1", -3, -4.8f, suelos.gameObject, "Suelo"), 20, 0.8f);
-        var suelo2 = Box(Make("Suelo2", 17, -4.8f, suelos.gameObject, "Suelo"), 20, 0.8f);
+        var suelo1 = Box(Make("Suelo1", -35, -4.8f, suelos.gameObject, "Suelo"), 40, 0.8f);
+        var suelo2 = Box(Make("Suelo2", 5, -4.8f, suelos.gameObject, "Suelo"), 40, 0.8f);
         suelos.Bajo1 = suelo1.transform;
         suelos.Bajo2 = suelo2.transform;
-        var border = Box(Make("CollideBorder", -14.5f, 0), 1, 20, true).AddComponent<CollideBorder>();
+        var border = Box(Make("CollideBorder", -56.5f, 0), 1, 20, true).AddComponent<CollideBorder>();
         border.Submarino = sub;
-        border.nuevaposx = 36;
+        border.nuevaposx = 44;
 
         // Decorations: crabs ride the seabed, their triggers reaching up to the sub's depth.
-        var crab = Box(Make("Cangrejo", -8, 1, suelo2), 2, 8, true).AddComponent<CrabScript>();
+        var crab = Box(Make("Cangrejo", 3, 1, suelo2), 2, 8, true).AddComponent<CrabScript>();
         crab.Craby = Clip(crab.gameObject, "CloseBy", "OpenCrab");
-        var crab2 = Box(Make("Cangrejo2", -4, 1, suelo2), 2, 8, true).AddComponent<Crab2Script>();
+        var crab2 = Box(Make("Cangrejo2", 7, 1, suelo2), 2, 8, true).AddComponent<Crab2Script>();
         crab2.Craby = crab2.gameObject.AddComponent<Animator>();
         crab2.Bubbles = Prefab(Make("Burbujas"));
         crab2.Bubbles.transform.localScale = new Vector3(0.3f, 0.3f, 1);

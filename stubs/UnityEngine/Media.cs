@@ -12,7 +12,7 @@ namespace UnityEngine
         // that the clip calls on this object's scripts, the frame after the bool turns true.
         public readonly Dictionary<string, string> events = new Dictionary<string, string>();
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
-        List<string> due = new List<string>(), next = new List<string>();
+        readonly List<(string method, int frame)> due = new List<(string, int)>();
         bool begun;
 
         public string[] parameters => bools.Keys.ToArray();
@@ -20,16 +20,19 @@ namespace UnityEngine
 
         public void SetBool(string name, bool value)
         {
-            if (value && !GetBool(name) && events.TryGetValue(name, out var method)) next.Add(method);
+            if (value && !GetBool(name) && events.TryGetValue(name, out var method)) due.Add((method, Time.frameCount + 1));
             bools[name] = value;
         }
 
         internal void Animate()
         {
-            if (!begun && events.TryGetValue("", out var start)) next.Add(start);
+            if (!begun && events.TryGetValue("", out var start)) due.Add((start, Time.frameCount + 1));
             begun = true;
-            foreach (var method in due) gameObject.SendMessage(method);
-            (due, next) = (next, new List<string>());
+            foreach (var clip in due.Where(clip => clip.frame <= Time.frameCount).ToList())
+            {
+                due.Remove(clip);
+                gameObject.SendMessage(clip.method);
+            }
         }
     }
 

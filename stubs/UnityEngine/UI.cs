@@ -74,6 +74,7 @@ namespace UnityEngine
         // events, the destroys and a pending scene load.
         public static void RunFrame()
         {
+            Time.frameCount++;
             var scene = SceneManager.GetActiveScene();
             if (scene != null)
             {

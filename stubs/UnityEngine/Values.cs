@@ -60,6 +60,7 @@ namespace UnityEngine
     {
         // A fixed step: the stand-in's frames are 50 to the second.
         public static float deltaTime => 0.02f;
+        public static int frameCount { get; internal set; }
     }
 
     public static class Random
