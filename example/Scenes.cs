@@ -186,7 +186,7 @@ public static class Scenes
         contador.Portales = new[] { Make("Portal1", 14, 3), Make("Portal2", 14, 0), Make("Portal3", 14, -3) };
         contador.Enemigo = enemigo;
         contador.Enemigo2 = enemigo2;
-        contador.Aumentador = 0.01f;
+        contador.Aumentador = 0.02f;
         contador.TiempoInf = 3;
         contador.TiempoSup = 6;
         contador.Pausar = pausa;
@@ -194,7 +194,7 @@ public static class Scenes
         contador2.Portales = new[] { Make("Portal4", 16, 1.5f), Make("Portal5", 16, -1.5f) };
         contador2.Enemigo1 = enemigo;
         contador2.Enemigo2 = enemigo2;
-        contador2.Aumentador = 0.01f;
+        contador2.Aumentador = 0.02f;
         contador2.TiempoInf = 4;
         contador2.TiempoSup = 8;
         contador2.Pausar = pausa;

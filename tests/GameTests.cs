@@ -121,7 +121,7 @@ public class GameTests
         Host.Load("Juego");
         Host.Frames(1);
         var contador = Get<Contador>("Contador");
-        contador.Numeron = contador.NumeroLimite - 0.015f;
+        contador.Numeron = contador.NumeroLimite - contador.Aumentador * 1.5f;
         var portal = contador.Portales[contador.NumeroPortal].transform.position;
         Host.Frames(1);
         Assert.Empty(Clones());
