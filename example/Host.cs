@@ -1,6 +1,5 @@
 // Stands in for Unity's player: loads the scenes, runs frames and drives the mouse and the buttons.
 using System;
-using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -58,6 +57,6 @@ public static class Host
             if (light != null) line += $" light range {light.range:0.0} angle {light.spotAngle:0}";
             return line;
         });
-        return string.Format(CultureInfo.InvariantCulture, "Scene {0}\n{1}", scene.name, string.Join("\n", lines));
+        return $"Scene {scene.name}\n" + string.Join("\n", lines);
     }
 }

@@ -4,6 +4,7 @@ using System;
 using System.Globalization;
 using UnityEngine;
 
+CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 bool quit = false;
 Application.quitting += () => quit = true;
 Host.Load("Menu");
@@ -11,7 +12,7 @@ string line;
 while (!quit && (line = Console.ReadLine()) != null)
 {
     var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-    float Number(int i) => float.Parse(words[i], CultureInfo.InvariantCulture);
+    float Number(int i) => float.Parse(words[i]);
     try
     {
         switch (words.Length > 0 ? words[0] : "")

@@ -158,7 +158,7 @@ public static class Scenes
         subSonar2.Sonar = Make("SonarBarrido2");
         subSonar2.Pausar = pausa;
         subSonar2.maskaUI = 1 << 8;
-        subSonar2.Radarsound = subSonar.Radarsound;
+        subSonar2.Radarsound = Sound("RadarBarrido2");
         var faro = Make("Faro", 0, 4).AddComponent<luzin>();
         faro.Sonar = faro.gameObject;
         faro.Pausar = pausa;
@@ -169,14 +169,14 @@ public static class Scenes
         var luzSonar = Make("LuzSonar", -5, 2).AddComponent<SonarLuz>();
         luzSonar.Vectorsuma = new Vector3(0.05f, 0);
         luzSonar.muerteavanza = 1;
-        luzSonar.tiempoparamuerte = 600;
+        luzSonar.tiempoparamuerte = 100;
 
         // Enemies, unseen until a pulse fades them in, come from portals ahead; walls bounce Enemy2.
         var enemigo = Prefab(Box(Make("Enemigo", tag: "Enemigo"), 1, 1));
         enemigo.AddComponent<SpriteRenderer>().color = new Color(1, 0, 0, 0);
         var enemyScript = enemigo.AddComponent<EnemyScript>();
         enemyScript.Haciaatras = new Vector3(-1, 0);
-        enemyScript.speed = 3;
+        enemyScript.speed = 1.5f;
         var enemigo2 = Prefab(Box(Make("Enemigo2", tag: "Enemigo"), 1, 1));
         enemigo2.AddComponent<SpriteRenderer>().color = new Color(1, 0, 1, 0);
         var enemy2Script = enemigo2.AddComponent<Enemy2Script>();

@@ -131,10 +131,11 @@ public class GameTests
         Assert.InRange(contador.NumeroLimite, 3, 5);
 
         var contador2 = Get<Contador2>("Contador2");
-        contador2.Numeron = contador2.NumeroLimite;
+        contador2.Numeron = contador2.NumeroLimite - contador2.Aumentador / 2;
         portal = contador2.Portales[contador2.NumeroPortal].transform.position;
         Host.Frames(1);
         Assert.Equal(portal, Clones().Last().transform.position);
+        Assert.Equal(0, contador2.Numeron);
         Assert.InRange(contador2.NumeroLimite, 2, 4);
 
         Find("Contador2").SetActive(false);
@@ -145,7 +146,7 @@ public class GameTests
         var x = enemy.transform.position.x;
         var position2 = enemy2.transform.position;
         Host.Frames(1);
-        Assert.InRange(enemy.speed, 2, 5);
+        Assert.Contains(enemy.speed, new[] { 2f, 3, 4, 5 });
         Assert.Equal(x - enemy.speed * Time.deltaTime, enemy.transform.position.x, 4);
         Assert.Equal(position2 + new Vector3(-0.04f, 0.02f), enemy2.transform.position);
         enemy2.transform.position = new Vector3(0, 4.55f);
@@ -166,6 +167,8 @@ public class GameTests
         Assert.True(Get<AudioSource>("Radar").isPlaying);
         var pulse = Assert.Single(Named("Sonar(Clone)"));
         Assert.NotSame(first, pulse);
+        Assert.True(Get<AudioSource>("RadarBarrido").isPlaying && Get<AudioSource>("RadarBarrido2").isPlaying);
+        Assert.Equal(-5 + 2 * 0.004f, Position("SonarBarrido").x, 3);
         Assert.Equal(1.36f - 2, Position("SonarBarrido").z, 3);
         Assert.Equal(11f - 2, Position("SonarBarrido2").z, 3);
 
@@ -290,6 +293,12 @@ public class GameTests
         Host.Frames(25);
         Assert.Equal(-4 + 17 - 26, Position("Burbuja2").y);
         Host.Frames(19);
-        Assert.True(Position("Faro").z < -20);
+        Assert.Equal(4, Position("Faro").y);
+        Assert.Equal(1.36f - 28, Position("Faro").z, 3);
+        Assert.Equal(-5 + 45 * 0.05f, Position("LuzSonar").x, 3);
+        Host.Frames(7);
+        Assert.Equal(-4 + 2 * (17 - 26), Position("Burbuja2").y);
+        Host.Frames(48);
+        Assert.Null(Find("LuzSonar"));
     }
 }
