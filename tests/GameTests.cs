@@ -16,7 +16,7 @@ public class GameTests
     static Vector3 Position(string name) => GameObject.Find(name).transform.position;
     static string SceneName => SceneManager.GetActiveScene().name;
     static List<GameObject> Named(string name) => SceneManager.GetActiveScene().objects.Where(o => o.name == name).ToList();
-    static List<GameObject> Clones() => SceneManager.GetActiveScene().objects.Where(o => o.name.StartsWith("Enemigo")).ToList();
+    static List<GameObject> Enemies() => SceneManager.GetActiveScene().objects.Where(o => o.name.StartsWith("Enemigo")).ToList();
 
     [Fact]
     public void MainMenuOpensTheGameTheCreditsAndQuits()
@@ -124,9 +124,9 @@ public class GameTests
         contador.Numeron = contador.NumeroLimite - contador.Aumentador * 1.5f;
         var portal = contador.Portales[contador.NumeroPortal].transform.position;
         Host.Frames(1);
-        Assert.Empty(Clones());
+        Assert.Empty(Enemies());
         Host.Frames(1);
-        Assert.Equal(portal, Assert.Single(Clones()).transform.position);
+        Assert.Equal(portal, Assert.Single(Enemies()).transform.position);
         Assert.Equal(0, contador.Numeron);
         Assert.InRange(contador.NumeroLimite, 3, 5);
 
@@ -134,15 +134,15 @@ public class GameTests
         contador2.Numeron = contador2.NumeroLimite - contador2.Aumentador / 2;
         portal = contador2.Portales[contador2.NumeroPortal].transform.position;
         Host.Frames(1);
-        Assert.Equal(portal, Clones().Last().transform.position);
+        Assert.Equal(portal, Enemies().Last().transform.position);
         Assert.Equal(0, contador2.Numeron);
         Assert.InRange(contador2.NumeroLimite, 2, 4);
 
         Find("Contador2").SetActive(false);
         contador.Aumentador = 100;
         Host.Frames(30);
-        var enemy = Clones().Select(c => c.GetComponent<EnemyScript>()).Last(e => e != null);
-        var enemy2 = Clones().Select(c => c.GetComponent<Enemy2Script>()).Last(e => e != null);
+        var enemy = Enemies().Select(c => c.GetComponent<EnemyScript>()).Last(e => e != null);
+        var enemy2 = Enemies().Select(c => c.GetComponent<Enemy2Script>()).Last(e => e != null);
         var x = enemy.transform.position.x;
         var position2 = enemy2.transform.position;
         Host.Frames(1);
@@ -174,7 +174,7 @@ public class GameTests
 
         Get<Contador>("Contador").Numeron = 100;
         Host.Frames(1);
-        var enemy = Clones().Single();
+        var enemy = Enemies().Single();
         enemy.transform.position = pulse.transform.position;
         Host.Frames(10);
         var alpha = enemy.GetComponent<SpriteRenderer>().color.a;

@@ -52,7 +52,7 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
         public bool activeSelf = true;
-        public readonly List<Component> components = new List<Component>();
+        internal readonly List<Component> components = new List<Component>();
         public readonly Transform transform;
 
         public GameObject(string name)
