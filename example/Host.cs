@@ -50,8 +50,8 @@ public static class Host
             var sprite = o.GetComponent<SpriteRenderer>();
             if (sprite != null) line += $" alpha {Math.Clamp(sprite.color.a, 0, 1):0.00}";
             var animator = o.GetComponent<Animator>();
-            if (animator != null && animator.parameters.Any(animator.GetBool))
-                line += " " + string.Join(" ", animator.parameters.Where(animator.GetBool));
+            if (animator != null)
+                foreach (var set in animator.parameters.Where(animator.GetBool)) line += " " + set;
             if (o.GetComponent<AudioSource>()?.isPlaying == true) line += " plays";
             var light = o.GetComponent<Light>();
             if (light != null) line += $" light range {light.range:0.0} angle {light.spotAngle:0}";

@@ -72,8 +72,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static Camera main =>
-            SceneManager.GetActiveScene().objects.FirstOrDefault(o => o.tag == "MainCamera" && o.activeInHierarchy)?.GetComponent<Camera>();
+        public static Camera main => SceneManager.GetActiveScene().Active<Camera>().FirstOrDefault(c => c.tag == "MainCamera");
 
         // The screen point is read in world units from the camera's position.
         public Ray ScreenPointToRay(Vector3 position) =>
