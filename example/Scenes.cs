@@ -122,7 +122,9 @@ public static class Scenes
         var camara = Make("Main Camera", tag: "MainCamera");
         camara.transform.position = new Vector3(0, 0, -10);
         camara.AddComponent<Camera>();
-        camara.AddComponent<MoveCamera>().Submarino = sub;
+        var moveCamera = camara.AddComponent<MoveCamera>();
+        moveCamera.Submarino = sub;
+        moveCamera.Pausar = pausa;
         var moveBox = Make("Flechas").AddComponent<MoveBox>();
         moveBox.Submarino = sub;
         moveBox.Pausar = pausa;

@@ -32,7 +32,8 @@ public class BubblesScript2 : MonoBehaviour
             {
                 Vector3 newvector = transform.position;
                 float tomami = newvector.y;
-                tomami = tomami - countTime;
+                // Drops the 17 units that frames 8 to 24 rose, back to the cycle's start.
+                tomami = tomami - 17;
                 newvector.y = tomami;
                 transform.position = newvector;
                 countTime = 0;

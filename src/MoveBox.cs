@@ -25,7 +25,7 @@ public class MoveBox : MonoBehaviour
 
     void Update()
     {
-        if (Input.GetMouseButton(0))
+        if (Input.GetMouseButton(0) && !Pausar.Pausa)
         {
             Ray rayo = Camera.main.ScreenPointToRay(Input.mousePosition);
             // The very short ray, 0.05 units, only hits colliders at the cursor point.
@@ -34,7 +34,7 @@ public class MoveBox : MonoBehaviour
             {
                 if (hit.collider.tag == "MoveBoxUp")
                 {
-                    // This moves the submarine directly and ignores the pause flag.
+                    // This moves the submarine directly.
                     Submarino.transform.Translate(Vector3.up * velocidad * Time.deltaTime);
 
                 }

@@ -9,6 +9,7 @@ public class MoveCamera : MonoBehaviour
     public Vector3 MoverseAdelante;
     public SubMovement Submarino;
     public float velocidadadelante;
+    public PauseGame Pausar;
 
     void Start()
     {
@@ -18,7 +19,8 @@ public class MoveCamera : MonoBehaviour
 
     void Update()
     {
-        // The camera keeps moving even while the game is paused.
+        // Like the sub, the camera holds still while the game is paused.
+        if (!Pausar.Pausa)
         transform.Translate(MoverseAdelante * velocidadadelante * Time.deltaTime);
     }
 }

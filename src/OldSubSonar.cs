@@ -26,7 +26,7 @@ public class OldSubSonar : MonoBehaviour
      void Update()
         
     {
-            if (Input.GetMouseButtonDown(0))
+            if (Input.GetMouseButtonDown(0) && !Pausar.Pausa)
             {
                 // The ray is cast only 10 units, and only against maskaUI, so the player's
                 // collider must be on that layer and within reach.

@@ -42,7 +42,7 @@ public class SubSonar : MonoBehaviour
         }
 
 
-        if (Input.GetMouseButtonDown(0))
+        if (Input.GetMouseButtonDown(0) && !Pausar.Pausa)
         {
             Ray rayo = Camera.main.ScreenPointToRay(Input.mousePosition);
             hit = Physics2D.Raycast(rayo.origin, rayo.direction, 10, maskaUI);

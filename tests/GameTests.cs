@@ -82,10 +82,13 @@ public class GameTests
         Host.Frames(3);
         Host.Hold(-5, 0, 1);
         Host.Press("BotonPausa");
-        // These ignore the pause: the camera and what rides with it, and the sweeping sonar lights.
-        var moving = new[] { "Main Camera", "Flecha", "Faro", "SonarBarrido", "PulsoLuz" };
+        foreach (var radar in new[] { "Radar", "RadarBarrido", "RadarBarrido2" }) Get<AudioSource>(radar).Stop();
+        // These ignore the pause: the sweeping sonar lights.
+        var moving = new[] { "Faro", "SonarBarrido", "PulsoLuz" };
         string Still() => string.Join("\n", Host.Show().Split('\n').Where(line => !moving.Any(line.StartsWith)));
         var before = Still();
+        Host.Hold(-5, 0, 1);
+        Host.Hold(-8, -2, 80);
         Host.Frames(20);
         Assert.Contains("Sonar(Clone)", before);
         Assert.Contains("Enemigo", before);
@@ -291,14 +294,13 @@ public class GameTests
         Assert.Equal(new Vector3(-4.95f, 2), Position("LuzSonar"));
         Assert.Equal(new Vector3(2, -4), Position("Burbuja"));
         Host.Frames(25);
-        Assert.Equal(-4 + 17 - 26, Position("Burbuja2").y);
+        Assert.Equal(-4, Position("Burbuja2").y);
         Host.Frames(19);
+        Assert.Equal(-4 + 12, Position("Burbuja2").y);
         Assert.Equal(4, Position("Faro").y);
         Assert.Equal(1.36f - 28, Position("Faro").z, 3);
         Assert.Equal(-5 + 45 * 0.05f, Position("LuzSonar").x, 3);
-        Host.Frames(7);
-        Assert.Equal(-4 + 2 * (17 - 26), Position("Burbuja2").y);
-        Host.Frames(48);
+        Host.Frames(55);
         Assert.Null(Find("LuzSonar"));
     }
 }
