@@ -37,11 +37,9 @@ public class BubblesScript : MonoBehaviour
             {
                 print("enter");
                 Vector3 newvector = transform.position;
-                float tomami = newvector.y;
                 // auxsubida holds the total rise, so subtracting it returns the bubble to its
                 // starting height.
-                tomami -= auxsubida;
-                newvector.y = tomami;
+                newvector.y -= auxsubida;
                 transform.position = newvector;
                 auxsubida = 0;
                 countTime = 0;

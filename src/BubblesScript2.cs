@@ -31,10 +31,8 @@ public class BubblesScript2 : MonoBehaviour
             else if (countTime > 25)
             {
                 Vector3 newvector = transform.position;
-                float tomami = newvector.y;
                 // Drops the 17 units that frames 8 to 24 rose, back to the cycle's start.
-                tomami = tomami - 17;
-                newvector.y = tomami;
+                newvector.y -= 17;
                 transform.position = newvector;
                 countTime = 0;
             }
