@@ -28,10 +28,10 @@ public class Enemy2Script : MonoBehaviour
         { 
              // Only half the speed vector is added to the backward drift.
              transform.Translate((Haciaatras + speed/2)* Time.deltaTime);
-             Vector3 diff = transform.position;
+             Vector3 posicion = transform.position;
              // A fixed step per frame, so the vertical speed depends on frame rate.
-             diff.y += deltaEnemy;
-        transform.position = diff;
+             posicion.y += deltaEnemy;
+        transform.position = posicion;
         }
 
     }
