@@ -43,12 +43,12 @@ public class PauseGame : MonoBehaviour
     public void Salir1()
     {
         
-        Menu2.gameObject.SetActive(true);
+        Menu2.SetActive(true);
 
     }
     public void Salircancel()
     {
-        Menu2.gameObject.SetActive(false); ;
+        Menu2.SetActive(false);
     }
     public void Salir2()
     {
