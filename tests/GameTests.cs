@@ -285,7 +285,6 @@ public class GameTests
         Assert.Equal(0.3f, Find("Burbuja").transform.localScale.x);
     }
 
-    // The slips issue: each of these failed before its mend.
     [Fact]
     public void SonarLightsAndBubblesMoveFromWhereTheyStand()
     {
